@@ -42,8 +42,8 @@ namespace WiimoteLib.Proxy
         {
             return new PointF
             {
-                X = (this.X),
-                Y = (this.Y)
+                X = this.X,
+                Y = this.Y
             };
         }
 
@@ -112,8 +112,8 @@ namespace WiimoteLib.Proxy
         {
             return new Point
             {
-                X = (this.X),
-                Y = (this.Y)
+                X = this.X,
+                Y = this.Y
             };
         }
 
@@ -185,9 +185,9 @@ namespace WiimoteLib.Proxy
         {
             return new Point3F
             {
-                X = (this.X),
-                Y = (this.Y),
-                Z = (this.Z)
+                X = this.X,
+                Y = this.Y,
+                Z = this.Z
             };
         }
 
@@ -261,9 +261,9 @@ namespace WiimoteLib.Proxy
         {
             return new Point3
             {
-                X = (this.X),
-                Y = (this.Y),
-                Z = (this.Z)
+                X = this.X,
+                Y = this.Y,
+                Z = this.Z
             };
         }
 
